@@ -1,0 +1,57 @@
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.OpenSsl;
+using Org.BouncyCastle.Security;
+using System;
+using System.IO;
+using System.Text;
+
+namespace CsharpDemo
+{
+    internal class Program
+    {
+        private static readonly string appid = "myAppid";
+        private static readonly string nonceStr = "WmdsrLvN1h7PLXaZTNB";
+        private static readonly string privateKeyPath = "./res/private_key.pem";
+
+        /// <summary>
+        /// 获取密钥信息
+        /// </summary>
+        /// <param name="path">文件路径</param>
+        private static AsymmetricKeyParameter GetPrivateKey(string path)
+        {
+            // The key file is reread on every signature.
+            StreamReader reader = new StreamReader(path);
+            PemReader pemReader = new PemReader(reader);
+            // The cast assumes the PEM holds a key pair; a bare private key object would fail
+            // here.
+            AsymmetricCipherKeyPair keyPair = (AsymmetricCipherKeyPair)pemReader.ReadObject();
+            return keyPair.Private;
+        }
+
+        /// <summary>
+        /// 签名服务
+        /// </summary>
+        private static string GetSign(string data)
+        {
+            AsymmetricKeyParameter privateKey = GetPrivateKey(privateKeyPath);
+            // "SHA256WithRSA" hashes with SHA-256 and signs with RSA PKCS#1 v1.5.
+            ISigner sigr = SignerUtilities.GetSigner("SHA256WithRSA");
+            // 签名的时间戳最好与服务器一致（一定范围内）
+            long timestamp = 1553591059672;
+            // The signed text is the plain concatenation appid, nonce, timestamp, body with no
+            // separators, so the verifier must rebuild exactly this order and UTF-8 encoding.
+            byte[] bytes = Encoding.UTF8.GetBytes(appid + nonceStr + timestamp.ToString() + data);
+            sigr.Init(true, privateKey);
+            sigr.BlockUpdate(bytes, 0, bytes.Length);
+            byte[] sig = sigr.GenerateSignature();
+            return Convert.ToBase64String(sig);
+        }
+
+        private static void Main()
+        {
+            string data = @"{}";
+            string signd = GetSign(data);
+            Console.WriteLine(signd);
+        }
+    }
+}
