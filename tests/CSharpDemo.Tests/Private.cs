@@ -27,3 +27,15 @@ namespace CSharpDemo.Tests
         }
     }
 }
+
+namespace CSharpDemo.Tests
+{
+    static class Stubs
+    {
+        /// <summary>
+        /// The folder of the stand-ins and their tables, stubs/ of this checkout.
+        /// </summary>
+        public static readonly string Folder = System.IO.Path.GetFullPath(System.IO.Path.Combine(
+            System.IO.Path.GetDirectoryName(typeof(Stubs).Assembly.Location), "../../../../../stubs"));
+    }
+}
