@@ -192,7 +192,7 @@ namespace CSharpDemo
                 substr += str.Substring(i, 1);
                 // The pattern admits only upper-case letters, which is why both callers call
                 // ToUpper first.
-                Regex decReg = new Regex("^(([A-F])*(\\d)*)$");
+                Regex decReg = new Regex("^(([A-F])|(\\d))*$");
                 if (!decReg.IsMatch(substr))
                 {
                     return text;
@@ -311,19 +311,27 @@ namespace CSharpDemo
     ///
     private void btnGetVersionNum_Click(object sender, System.EventArgs e)
     {
+        GetVersion(MiReader.GetVersionNum, "Get Version Number Error", "Get VersionNum", textReaderVers);
+    }
+
+    //
+    // Shows the reader version that getVersion gives, in the log and in textVersion
+    //
+    private void GetVersion(Func<byte[], int> getVersion, string strError, string strText, TextBox textVersion)
+    {
         byte[] pcVersionNum = new byte[11];
         string strErrcode = "";
-        int nRet = MiReader.GetVersionNum(pcVersionNum);
+        int nRet = getVersion(pcVersionNum);
 
         if (nRet != 0)
         {
             strErrcode = FormatErrorCode(pcVersionNum);
-            WriteLog("Get Version Number Error", nRet, strErrcode);
+            WriteLog(strError, nRet, strErrcode);
         }
         else
         {
-            WriteLog("Get VersionNum" + ByteArrayToStr(pcVersionNum,false,0,0), nRet, "");
-            textReaderVers.Text = ByteArrayToStr(pcVersionNum,false,0,0);
+            WriteLog(strText + ByteArrayToStr(pcVersionNum,false,0,0), nRet, "");
+            textVersion.Text = ByteArrayToStr(pcVersionNum,false,0,0);
         }
     }
 
@@ -332,18 +340,7 @@ namespace CSharpDemo
     ///
     private void btnSetLed_Click(object sender, System.EventArgs e)
     {
-        byte[] pcErrCode = new byte[1];
-        string strErrcode = "";
-        int nRet = MiReader.ControlLED(pcErrCode);
-        if (nRet != 0)
-        {
-            strErrcode = FormatErrorCode(pcErrCode);
-            WriteLog("Mistake Hints Error", nRet, strErrcode);
-        }
-        else
-        {
-            WriteLog("Mistake Hints", nRet,"");
-        }
+        ControlReader(MiReader.ControlLED, "Mistake Hints");
     }
 
     ///
@@ -351,19 +348,26 @@ namespace CSharpDemo
     ///
     private void btnSetBuzzer_Click(object sender, System.EventArgs e)
     {
+        ControlReader(MiReader.ControlBuzzer, "Succeed Hints");
+    }
+
+    //
+    // Runs a reader command that answers only with its result, and logs it as strText
+    //
+    private void ControlReader(Func<byte[], int> command, string strText)
+    {
         byte[] pcErrCode = new byte[1];
         string strErrcode = "";
-        int nRet = MiReader.ControlBuzzer(pcErrCode);
+        int nRet = command(pcErrCode);
         if (nRet != 0)
         {
             strErrcode = FormatErrorCode(pcErrCode);
-            WriteLog("Succeed Hints Error", nRet, strErrcode);
+            WriteLog(strText + " Error", nRet, strErrcode);
         }
         else
         {
-            WriteLog("Succeed Hints", nRet, strErrcode);
+            WriteLog(strText, nRet, strErrcode);
         }
-        
     }
 
     #endregion 
@@ -374,20 +378,28 @@ namespace CSharpDemo
     ///
     private void btnInventory_Click(object sender, System.EventArgs e)
     {
+        Inventory(MiReader.ISO15693_Inventory, "Inventory");
+    }
+
+    //
+    // Logs the cards that the inventory command finds, under strName
+    //
+    private void Inventory(Func<byte[], byte[], int> inventory, string strName)
+    {
             byte[] pcCardNum = new byte[1];
             byte[] pcCardSerial = new byte[256];
             string strErrcode = "";
-            int nRet = MiReader.ISO15693_Inventory(pcCardNum, pcCardSerial);
+            int nRet = inventory(pcCardNum, pcCardSerial);
             if (nRet != 0)
             {
                 strErrcode = FormatErrorCode(pcCardNum);
-                WriteLog("Inventory Error", nRet, strErrcode);
+                WriteLog(strName + " Error", nRet, strErrcode);
             }
             else
             {
                 string strText="";
                 string strCardNum = ByteArrayToStr(pcCardNum, false, 0, 0);
-                strText = strText + "Inventory\r\nCard Num is:" + strCardNum + "\r\n";
+                strText = strText + strName + "\r\nCard Num is:" + strCardNum + "\r\n";
                 strText = strText + "Card No:";
                 int i;
                 // The card count is the first byte of pcCardNum, so up to 255 passes are possible.
@@ -405,20 +417,22 @@ namespace CSharpDemo
 
     private void btnGetReaderVerEx_Click(object sender, System.EventArgs e)
     {
+        GetVersion(MiReader.GetReaderVerEx, "Get Reader VerEx Error", "Get ReaderVerEx", textVerEx);
     }
 
     private void btnInventoryEx_Click(object sender, System.EventArgs e)
     {
+        Inventory(MiReader.ISO15693_InventoryEx, "InventoryEx");
     }
 
     private void btnOpenRF_Click(object sender, System.EventArgs e)
     {
-
+        ControlReader(MiReader.OpenRF, "OpenRF");
     }
 
     private void btnCloseRF_Click(object sender, System.EventArgs e)
     {
-
+        ControlReader(MiReader.CloseRF, "CloseRF");
     }
 
     ///

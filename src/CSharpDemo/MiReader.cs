@@ -26,9 +26,17 @@ namespace CSharpDemo
         public static extern int ControlLED([In] byte[] buffer);
         [DllImport("mi.dll", EntryPoint = "ControlBuzzer")]
         public static extern int ControlBuzzer([In] byte[] buffer);
+        [DllImport("mi.dll", EntryPoint = "GetReaderVerEx")]
+        public static extern int GetReaderVerEx([In] byte[] buffer);
+        [DllImport("mi.dll", EntryPoint = "OpenRF")]
+        public static extern int OpenRF([In] byte[] buffer);
+        [DllImport("mi.dll", EntryPoint = "CloseRF")]
+        public static extern int CloseRF([In] byte[] buffer);
         //2.ISO15693 commother
         [DllImport("mi.dll", EntryPoint = "ISO15693_Inventory")]
         public static extern int ISO15693_Inventory([In] byte[] Cardnumber, [In] byte[] pBuffer);
+        [DllImport("mi.dll", EntryPoint = "ISO15693_InventoryEx")]
+        public static extern int ISO15693_InventoryEx([In] byte[] Cardnumber, [In] byte[] pBuffer);
         /// <summary>
         /// The caller allocates buffer large enough for num_blk blocks, since the marshaller passes
         /// only the array pointer, never its length.
