@@ -78,10 +78,14 @@ static void unixPath(const char *path, char *out, size_t size)
         if (*p == '\\') *p = '/';
 }
 
-/* Translates len characters of in; *out and *pos receive the output and, for each output
-   character, the input index that gave it. Returns the output length, or -1. */
-static int translate(Engine *e, const widechar *in, int len, widechar **out, int **pos)
+/* Translates the zero-terminated input (UTF-16 when wide, else UTF-8); *inLen receives its length
+   in characters, *out and *pos the output and, for each output character, the input index that
+   gave it. Returns the output length, or -1. */
+static int translate(Engine *e, const void *input, int wide, int *inLen, widechar **out, int **pos)
 {
+    widechar *in;
+    int len = *inLen = wide ? from16(input, &in) : from8(input, &in);
+    int n = -1;
     char tables[1100];
     /* braille-patterns.cti defines U+2800..U+28FF as the braille cells they show. */
     snprintf(tables, sizeof tables, e->in28xx ? "%s,braille-patterns.cti" : "%s", e->tables);
@@ -89,17 +93,25 @@ static int translate(Engine *e, const widechar *in, int len, widechar **out, int
         int inlen = len, outlen = size;
         *out = malloc(size * sizeof(widechar));
         *pos = malloc(size * sizeof(int));
-        if (len == 0) return 0;
+        if (len == 0) {
+            n = 0;
+            break;
+        }
         if (!lou_translate(tables, in, &inlen, *out, &outlen, NULL, NULL, NULL, *pos, NULL,
                            e->out28xx ? ucBrl | dotsIO : 0)) {
             free(*out);
             free(*pos);
-            return -1;
+            break;
         }
-        if (inlen == len) return outlen;
+        if (inlen == len) {
+            n = outlen;
+            break;
+        }
         free(*out);
         free(*pos);
     }
+    free(in);
+    return n;
 }
 
 /* Writes the n characters of s into buf, which holds size units with the 0 terminator, as UTF-16
@@ -173,11 +185,9 @@ u16 BRLTRN_CreateW(const u16 *btb, const u16 *sct, Engine **handle, const u16 *l
 
 u16 BRLTRN_TranslateString(Engine *e, const void *input, void *output, u16 outputSize, u16 inputCursorPos, u16 *outputCursorPos)
 {
-    widechar *in, *out;
-    int *pos;
-    int len = e->wide ? from16(input, &in) : from8(input, &in);
-    int n = translate(e, in, len, &out, &pos);
-    free(in);
+    widechar *out;
+    int *pos, len;
+    int n = translate(e, input, e->wide, &len, &out, &pos);
     if (n < 0) return BRLTRN_ERROR_TRANSLATION_FAILED;
     int written = put(e->wide, output, outputSize, out, n);
     free(out);
@@ -208,11 +218,9 @@ u16 BRLTRN_SetStateBitmapVariableArray(Engine *e, const long long *state)
 
 u16 BRLTRN_InputPosFromOutputPos(Engine *e, const u16 *input, u16 outputPos, u16 *inputPosRet)
 {
-    widechar *in, *out;
-    int *pos;
-    int len = from16(input, &in);
-    int n = translate(e, in, len, &out, &pos);
-    free(in);
+    widechar *out;
+    int *pos, len;
+    int n = translate(e, input, 1, &len, &out, &pos);
     if (n < 0) return BRLTRN_ERROR_TRANSLATION_FAILED;
     u16 code = BRLTRN_OK;
     /* The position just after the last output character is the end of the input. */
@@ -249,14 +257,12 @@ static int copyResult(const widechar *out, const int *pos, int n, int inLen, u16
 
 u16 BRLTRN_TranslateStringEx(Engine *e, long long *state, const u16 *input, u16 *output, u16 *inputPositions, u16 outputSize, u16 *outputLen)
 {
-    widechar *in, *out;
-    int *pos;
+    widechar *out;
+    int *pos, len;
     if (outputSize > 0 && (!output || !inputPositions)) return BRLTRN_ERROR_INVALID_PARAMETER;
     dropDynamicResult(e);
     e->lastEx = NO_EX_CALL;
-    int len = from16(input, &in);
-    int n = translate(e, in, len, &out, &pos);
-    free(in);
+    int n = translate(e, input, 1, &len, &out, &pos);
     if (n < 0) return BRLTRN_ERROR_TRANSLATION_FAILED;
     if (outputSize == 0) {
         e->lastEx = DYNAMIC_RESULT;
