@@ -67,7 +67,15 @@ namespace CSharpDemo
 
         private void linkLabelWebsite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("https://www.braille-vendor.example");
+            // Mono's shell-execute does not hand a web address on to the desktop on Unix; xdg-open does.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "https://www.braille-vendor.example");
+            }
+            else
+            {
+                Process.Start("https://www.braille-vendor.example");
+            }
         }
 
         private void translate()

@@ -123,31 +123,28 @@ namespace CSharpDemo.Tests
         }
 
         [Fact]
-        public void WebsiteLinkHandsItsAddressToProcessStart()
+        public void WebsiteLinkOpensItsAddressInTheBrowser()
         {
-            // Mono's Process.Start first tries the address itself as a program path (relative to
-            // the working directory: "https:/www..."), so a program there records the call. (Debian's
-            // Mono 6.8 then gives up instead of handing the address to xdg-open.)
-            string folder = Path.Combine(Path.GetTempPath(), "desktop-" + Guid.NewGuid());
-            string program = Path.Combine(folder, "https:", "www.braille-vendor.example");
-            Directory.CreateDirectory(Path.GetDirectoryName(program));
-            File.WriteAllText(program, "#!/bin/sh\necho \"$0\" > opened\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + program).WaitForExit();
-            string cwd = Directory.GetCurrentDirectory();
-            Directory.SetCurrentDirectory(folder);
+            // xdg-open, with no desktop to ask, runs the program that BROWSER names with the address.
+            string folder = Path.Combine(Path.GetTempPath(), "browser-" + Guid.NewGuid());
+            string browser = Path.Combine(folder, "browser"), opened = Path.Combine(folder, "opened");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" > " + opened + ".tmp && mv " + opened + ".tmp " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + browser).WaitForExit();
+            string old = Environment.GetEnvironmentVariable("BROWSER");
+            Environment.SetEnvironmentVariable("BROWSER", browser);
             try
             {
                 Private.Call(form, "linkLabelWebsite_LinkClicked", null, null);
-                string opened = Path.Combine(folder, "opened");
                 for (int i = 0; i < 100 && !File.Exists(opened); i++)
                 {
                     Thread.Sleep(50);
                 }
-                Assert.EndsWith("/https://www.braille-vendor.example", File.ReadAllText(opened).Trim());
+                Assert.Equal("https://www.braille-vendor.example", File.ReadAllText(opened).Trim());
             }
             finally
             {
-                Directory.SetCurrentDirectory(cwd);
+                Environment.SetEnvironmentVariable("BROWSER", old);
             }
         }
     }
