@@ -21,7 +21,12 @@ namespace CSharpDemo.Tests
             {
                 MethodInfo getSign = Type.GetType("CsharpDemo.Program, SignDemo", true)
                     .GetMethod("GetSign", BindingFlags.Static | BindingFlags.NonPublic);
-                string signature = (string)getSign.Invoke(null, new object[] { "{}" });
+                object[] args = { "{}", null, null }, again = { "{}", null, null };
+                string signature = (string)getSign.Invoke(null, args);
+                getSign.Invoke(null, again);
+                // Each signature has a nonce of its own and the current time.
+                Assert.NotEqual(args[1], again[1]);
+                Assert.InRange((long)args[2], DateTimeOffset.UtcNow.AddMinutes(-1).ToUnixTimeMilliseconds(), DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
 
                 AsymmetricCipherKeyPair key;
                 using (var reader = new StreamReader("res/private_key.pem"))
@@ -30,7 +35,7 @@ namespace CSharpDemo.Tests
                 }
                 ISigner verifier = SignerUtilities.GetSigner("SHA256WithRSA");
                 verifier.Init(false, key.Public);
-                byte[] text = Encoding.UTF8.GetBytes("myAppid" + "WmdsrLvN1h7PLXaZTNB" + "1553591059672" + "{}");
+                byte[] text = Encoding.UTF8.GetBytes("myAppid" + args[1] + args[2] + "{}");
                 verifier.BlockUpdate(text, 0, text.Length);
                 Assert.True(verifier.VerifySignature(Convert.FromBase64String(signature)));
             }
