@@ -181,7 +181,7 @@ namespace CSharpDemo
         ArrayList al=new ArrayList();
            
             // Spaces are skipped, so "AABB" and "AA BB" both give {"AA","BB"}. A shorter final
-            // group is still kept: "AAB" gives {"AA","B"}.
+            // group is still kept, also before trailing spaces: "AAB" and "AAB " give {"AA","B"}.
             for (int i = 0; i < str.Length; i++)
             {
                 if(str[i]==' ')
@@ -197,7 +197,7 @@ namespace CSharpDemo
                 {
                     return text;
                 }
-                if (sl == iLength || ((i == str.Length - 1) && !string.IsNullOrEmpty(substr)))
+                if (sl == iLength || ((i == str.TrimEnd(' ').Length - 1) && !string.IsNullOrEmpty(substr)))
                 {
                     al.Add(substr);
                     sl = 0;
