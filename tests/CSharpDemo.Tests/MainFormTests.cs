@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace CSharpDemo.Tests
@@ -39,6 +40,29 @@ namespace CSharpDemo.Tests
             Assert.Equal(",hello1 _w6", Output.Text);
             Assert.True(Input.Enabled);
             Assert.False(Failure.Visible);
+        }
+
+        [Fact]
+        public void StartsWithAnEmptyInstallationToTypeInWhenTheEngineIsNotInstalled()
+        {
+            const string key = "SOFTWARE\\WOW6432Node\\Fenmeno Systems, Inc.";
+            string dbt = (string)Registry.LocalMachine.OpenSubKey(key).GetValue("LatestDBT");
+            Registry.LocalMachine.DeleteSubKeyTree(key);
+            try
+            {
+                using (var started = new MainForm())
+                {
+                    TextBox installation = Private.Get<TextBox>(started, "textBoxInstallation");
+                    Assert.Equal("", installation.Text);
+                    Assert.Equal("BRLTRN_CreateW() -> BRLTRN_ERROR_CANNOT_OPEN_BTB", Private.Get<Label>(started, "labelLastFailure").Text);
+                    installation.Text = Stubs.Folder;
+                    Assert.Equal(",hello1 _w6", Private.Get<TextBox>(started, "textBoxOutput").Text);
+                }
+            }
+            finally
+            {
+                Registry.SetValue("HKEY_LOCAL_MACHINE\\" + key, "LatestDBT", dbt);
+            }
         }
 
         [Theory]
