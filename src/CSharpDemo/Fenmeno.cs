@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.IO;
 using System.Runtime.InteropServices;
 
 namespace CSharpDemo
@@ -554,8 +553,6 @@ namespace CSharpDemo
             // array, so this object's two 64-bit words are the state the engine starts from. If
             // creation fails, engineHandle is zero and IsOk reports false.
             this.engineHandle = this.CreateEngine(brailleTable, scanTable, unicode, in28xx, out28xx, ref engineState);
-
-            string thisDLLLoc = System.Reflection.Assembly.GetCallingAssembly().Location;
         }
 
         /// <summary>
@@ -659,9 +656,9 @@ namespace CSharpDemo
             // The array is pinned only for the duration of the nested call. Its first element's
             // address is what the engine receives as the state array, so the array must have at
             // least one element.
-            fixed (long* l1 = &state[0])
+            fixed (long* statePointer = &state[0])
             {
-                return CreateEngine(brailleTable, scanTable, unicode, in28xx, out28xx, l1);
+                return CreateEngine(brailleTable, scanTable, unicode, in28xx, out28xx, statePointer);
             }
         }
 
@@ -673,11 +670,11 @@ namespace CSharpDemo
         {
             // Zero is BRLTRN_OK, and any other code is recorded together with the function name,
             // as in "BRLTRN_Map2800() -> BRLTRN_ERROR_INVALID_PARAMETER".
-            if (functionResult != (ushort)0)
+            if (functionResult != 0)
             {
                 this.lastFailure = function + "() -> " + this.ErrorMessage(functionResult);
             }
-            return functionResult == (ushort)0;
+            return functionResult == 0;
         }
 
         /// <summary>
@@ -754,8 +751,6 @@ namespace CSharpDemo
         /// <returns></returns>
         unsafe IntPtr CreateEngine(string brailleTable, string scanTable, bool unicode, bool in28xx, bool out28xx, long* state)
         {
-            /// capture the current working directory
-            string cwd = Directory.GetCurrentDirectory();
             // If TablePath was never set, tablePrefix is null, and C# string concatenation then
             // yields just the file name. Lookup is then relative to the process's search rules.
             string FileChiTabTXT = tablePrefix + "chitab.txt";
@@ -868,14 +863,14 @@ namespace CSharpDemo
             // characters give a 40-character buffer. The size is cast to ushort, so it is meant
             // for inputs of at most 16383 characters. Empty input gives a zero-length buffer.
             char[] finalResult = new char[input.Length * 4];
-            UInt16 finalREsultSize = (ushort)(input.Length * 4);
+            UInt16 finalResultSize = (ushort)(input.Length * 4);
             if (System.IntPtr.Size == 4)
             {
-                translateResult = Fenmeno32.BRLTRN_TranslateStringW(this.engineHandle, input, finalResult, finalREsultSize, inputCursorPos, ref outputCursorPos);
+                translateResult = Fenmeno32.BRLTRN_TranslateStringW(this.engineHandle, input, finalResult, finalResultSize, inputCursorPos, ref outputCursorPos);
             }
             else
             {
-                translateResult = Fenmeno64.BRLTRN_TranslateStringW(this.engineHandle, input, finalResult, finalREsultSize, inputCursorPos, ref outputCursorPos);
+                translateResult = Fenmeno64.BRLTRN_TranslateStringW(this.engineHandle, input, finalResult, finalResultSize, inputCursorPos, ref outputCursorPos);
             }
             // On failure an empty string is returned, and the reason is in LastFailure.
             if (!this.CheckFunctionResult(translateResult, "BRLTRN_TranslateString"))
@@ -927,14 +922,14 @@ namespace CSharpDemo
             // to a char below. The buffer is sized the same way as in TranslateStringW.
             byte[] outputByteArray = new byte[input.Length * 4];
             char[] outputChars = new char[input.Length * 4];
-            UInt16 finalREsultSize = (ushort)(input.Length * 4);
+            UInt16 finalResultSize = (ushort)(input.Length * 4);
             if (System.IntPtr.Size == 4)
             {
-                translateResult = Fenmeno32.BRLTRN_TranslateStringA(this.engineHandle, input, outputByteArray, finalREsultSize, inputCursorPos, ref outputCursorPos);
+                translateResult = Fenmeno32.BRLTRN_TranslateStringA(this.engineHandle, input, outputByteArray, finalResultSize, inputCursorPos, ref outputCursorPos);
             }
             else
             {
-                translateResult = Fenmeno64.BRLTRN_TranslateStringA(this.engineHandle, input, outputByteArray, finalREsultSize, inputCursorPos, ref outputCursorPos);
+                translateResult = Fenmeno64.BRLTRN_TranslateStringA(this.engineHandle, input, outputByteArray, finalResultSize, inputCursorPos, ref outputCursorPos);
             }
             if (!this.CheckFunctionResult(translateResult, "BRLTRN_TranslateString"))
             {
@@ -944,7 +939,7 @@ namespace CSharpDemo
             // Copying stops at the first zero byte, and its index is the output length. For
             // example, the bytes 65, 66, 0 give "AB". If no zero byte is found, the result is
             // empty.
-            for (int i = 0; i < finalREsultSize; i++)
+            for (int i = 0; i < finalResultSize; i++)
             {
                 outputChars[i] = (char)outputByteArray[i];
                 if (outputByteArray[i] == 0)
@@ -967,7 +962,7 @@ namespace CSharpDemo
             ushort outputCursorPos = 0;
             // With no cursor, position 0 is passed, and the engine ignores it unless court
             // character translations are active.
-            return TranslateStringW(input, (ushort)0, ref outputCursorPos);
+            return TranslateStringW(input, 0, ref outputCursorPos);
         }
 
         /// <summary>
@@ -979,7 +974,7 @@ namespace CSharpDemo
         public string TranslateStringA(string input)
         {
             ushort outputCursorPos = 0;
-            return TranslateStringA(input, (ushort)0, ref outputCursorPos);
+            return TranslateStringA(input, 0, ref outputCursorPos);
         }
 
         /// <summary>
