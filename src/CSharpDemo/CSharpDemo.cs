@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using CSharpDemo;
 
 namespace CSharpDemo
 {
@@ -22,7 +21,7 @@ namespace CSharpDemo
     //
     // string hexValues:hex value /'space' strings which will be converted to Array
     //
-    private byte[] StrToByetArray(string hexValues)
+    private byte[] StrToByteArray(string hexValues)
     {
         string[] hexValuesSplit = hexValues.Split(' ');
         byte[] sndbuf = new byte[hexValuesSplit.Length];
@@ -33,7 +32,7 @@ namespace CSharpDemo
         return sndbuf;
     }
 
-    private byte[] StrToByetArray(string[] hexValues,int nLen)
+    private byte[] StrToByteArray(string[] hexValues,int nLen)
     {
         byte[] sndbuf = new byte[nLen];
         // The caller must supply at least nLen entries; any extra entries are ignored.
@@ -56,14 +55,14 @@ namespace CSharpDemo
     private string ByteArrayToStr(byte[] byteArray,bool bNeedFormat,int nStart,int nEnd)
     {
         string strRet = "";
-        int nPose = 0;
+        int nPos = 0;
 
         if(bNeedFormat)
         {
             strRet = "\r\nHEX RESULT:";
         }
 
-        nPose += nStart;
+        nPos += nStart;
 
         // An end of 0 means the end of the array, and a larger end is clamped. Ranges past the
         // buffer therefore print short or empty instead of throwing. The end is exclusive, and a
@@ -80,28 +79,28 @@ namespace CSharpDemo
             }
         }
 
-        while (nPose < nEnd )
+        while (nPos < nEnd )
         {
             string strTemp = "";
             if(bNeedFormat)
             {
-                if((nPose )%16 != 0)
+                if((nPos )%16 != 0)
                 {
-                    strTemp = string.Format(" {0:X2}", byteArray[nPose]);
+                    strTemp = string.Format(" {0:X2}", byteArray[nPos]);
                 }
                 else
                 {
                     // Every 16th position starts a new line tagged with its row number. For
                     // example, position 32 begins "\r\n  02..." followed by its byte.
-                    strTemp = string.Format("\r\n  {0:X2}...{1:X2}", nPose/16, byteArray[nPose]);
+                    strTemp = string.Format("\r\n  {0:X2}...{1:X2}", nPos/16, byteArray[nPos]);
                 }
             }
             else
             {
-                strTemp = string.Format(" {0:X2}", byteArray[nPose]);
+                strTemp = string.Format(" {0:X2}", byteArray[nPos]);
             }
             strRet += strTemp;
-            nPose++;
+            nPos++;
         }
         return strRet;
     }
@@ -192,8 +191,8 @@ namespace CSharpDemo
                 substr += str.Substring(i, 1);
                 // The pattern admits only upper-case letters, which is why both callers call
                 // ToUpper first.
-                Regex decReg = new Regex("^(([A-F])|(\\d))*$");
-                if (!decReg.IsMatch(substr))
+                Regex hexReg = new Regex("^(([A-F])|(\\d))*$");
+                if (!hexReg.IsMatch(substr))
                 {
                     return text;
                 }
@@ -255,7 +254,7 @@ namespace CSharpDemo
             MessageBox.Show("Input is not 8 byte");
             return;
         }
-        byte[] sndbuf = StrToByetArray(hexArray,8);
+        byte[] sndbuf = StrToByteArray(hexArray,8);
    
         int nRet = MiReader.SetSerNum(sndbuf, pcErrCode);
         if (nRet != 0)
@@ -506,7 +505,7 @@ namespace CSharpDemo
             MessageBox.Show("Input is not 4 byte");
             return;
         }
-        byte[] sndbuf = StrToByetArray(hexArray,4);
+        byte[] sndbuf = StrToByteArray(hexArray,4);
         
         // Index 0 is the PHILIPS entry and sends flag 0x42; any other index sends 0x02.
         if(cbWriteFlag.SelectedIndex == 0)

@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-using System.Net.Sockets;
 using System.Runtime.InteropServices;
 
 namespace CSharpDemo
