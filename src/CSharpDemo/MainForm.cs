@@ -21,10 +21,10 @@ namespace CSharpDemo
             // A 32-bit process (pointer size 4) is redirected by the registry automatically, but a
             // 64-bit process must name WOW6432Node to read the 32-bit key.
             string wow6432Node = (IntPtr.Size == 4) ? "" : "WOW6432Node\\";
-            string s = Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\" + wow6432Node + "Fenmeno Systems, Inc.", "LatestDBT", "") as string ?? "";
+            string latestDbt = Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\" + wow6432Node + "Fenmeno Systems, Inc.", "LatestDBT", "") as string ?? "";
             // Keeps the folder that holds the LatestDBT file, e.g. "C:\Tables\x.dbt" becomes
             // "C:\Tables". Without the key or a folder in the value it stays empty, to be typed in.
-            string dbtPath = s.Substring(0, Math.Max(s.LastIndexOf("\\"), 0));
+            string dbtPath = latestDbt.Substring(0, Math.Max(latestDbt.LastIndexOf("\\"), 0));
             textBoxInstallation.Text = dbtPath;
             // From here the API combo box reloads too; each text assignment below reloads, and the
             // last one sees all three values.
