@@ -38,27 +38,27 @@ namespace CsharpDemo
         {
             AsymmetricKeyParameter privateKey = GetPrivateKey(privateKeyPath);
             // "SHA256WithRSA" hashes with SHA-256 and signs with RSA PKCS#1 v1.5.
-            ISigner sigr = SignerUtilities.GetSigner("SHA256WithRSA");
+            ISigner signer = SignerUtilities.GetSigner("SHA256WithRSA");
             nonceStr = Guid.NewGuid().ToString("N");
             // 签名的时间戳最好与服务器一致（一定范围内）
             timestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
             // The signed text is the plain concatenation appid, nonce, timestamp, body with no
             // separators, so the verifier must rebuild exactly this order and UTF-8 encoding.
             byte[] bytes = Encoding.UTF8.GetBytes(appid + nonceStr + timestamp.ToString() + data);
-            sigr.Init(true, privateKey);
-            sigr.BlockUpdate(bytes, 0, bytes.Length);
-            byte[] sig = sigr.GenerateSignature();
+            signer.Init(true, privateKey);
+            signer.BlockUpdate(bytes, 0, bytes.Length);
+            byte[] sig = signer.GenerateSignature();
             return Convert.ToBase64String(sig);
         }
 
         private static void Main()
         {
             string data = @"{}";
-            string signd = GetSign(data, out string nonceStr, out long timestamp);
+            string signature = GetSign(data, out string nonceStr, out long timestamp);
             // The request carries the nonce and timestamp beside the signature.
             Console.WriteLine("nonceStr: " + nonceStr);
             Console.WriteLine("timestamp: " + timestamp);
-            Console.WriteLine(signd);
+            Console.WriteLine(signature);
         }
     }
 }
