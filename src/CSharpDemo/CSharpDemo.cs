@@ -178,6 +178,8 @@ namespace CSharpDemo
         int sl = 0;
         string substr =null;
         ArrayList al=new ArrayList();
+        // The index of the last character before any trailing spaces, where the last group ends.
+        int lastIndex = str.TrimEnd(' ').Length - 1;
            
             // Spaces are skipped, so "AABB" and "AA BB" both give {"AA","BB"}. A shorter final
             // group is still kept, also before trailing spaces: "AAB" and "AAB " give {"AA","B"}.
@@ -196,7 +198,7 @@ namespace CSharpDemo
                 {
                     return text;
                 }
-                if (sl == iLength || ((i == str.TrimEnd(' ').Length - 1) && !string.IsNullOrEmpty(substr)))
+                if (sl == iLength || ((i == lastIndex) && !string.IsNullOrEmpty(substr)))
                 {
                     al.Add(substr);
                     sl = 0;
